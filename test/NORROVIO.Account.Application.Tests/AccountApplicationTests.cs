@@ -2,6 +2,7 @@ namespace Volo.Abp.Account;
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging.Abstractions;
 using Volo.Abp.Account.Emailing;
@@ -26,8 +27,7 @@ public class AccountApplicationTests
 
         await job.ExecuteAsync(new BackgroundAccountEmailSendingJobArgs { To = "a@example.com", Subject = "Hi", Body = "Ready" });
 
-        Assert.Equal(sends, _senders.Sent.Count);
-        Assert.All(_senders.Sent, email => Assert.Equal("a@example.com|Hi|Ready", email));
+        Assert.Equal(Enumerable.Repeat<object>("a@example.com|Hi|Ready", sends), _senders.Sent);
     }
 
     [Fact]
