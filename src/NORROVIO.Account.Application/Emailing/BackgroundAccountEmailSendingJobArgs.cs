@@ -1,6 +1,5 @@
 namespace Volo.Abp.Account.Emailing;
 
-
 public class BackgroundAccountEmailSendingJobArgs
 {
     public string To { get; set; }

@@ -27,7 +27,7 @@ public class AccountSmsSender : IAccountSmsSender, ITransientDependency
     public async Task SendSmsTokenAsync(string phone, string code, string template, string signName)
     {
         Check.NotNullOrWhiteSpace(template, nameof(template));
-         var sms = new SmsMessage(phone, _jsonSerializer.Serialize(new { code = code }));
+        var sms = new SmsMessage(phone, _jsonSerializer.Serialize(new { code }));
         sms.Properties.Add("code", code);
         sms.Properties.Add("TemplateCode", template);
         sms.Properties.Add("SignName", signName);
